@@ -1,0 +1,9 @@
+namespace Consumer.Common.Idiomas
+{
+    public enum TiposPessoa
+    {
+        Fisica,
+        Juridica,
+        Ambos
+    }
+}
