@@ -21,6 +21,8 @@ namespace Consumer.Common.Idiomas
             listadocumento = new List<Documento>();
             AdicionarDocumento();
             AdicionarDocumentoPtBR();
+            AdicionarEnUS();
+            AdicionarEsMX();
         }
 
         static void AdicionarDocumento()
@@ -78,8 +80,8 @@ namespace Consumer.Common.Idiomas
             documento.Descricao = "Employer Identification Number";
             documento.Tamanho = 10;
             documento.Mascara = "00-0000000";
-            documento.Expressao = new Regex(@"^\d{2}-?\d{6}$");
-            documento.ExpressaoDevExpress = @"d{2}-\d{6}";
+            documento.Expressao = new Regex(@"^\d{2}-?\d{7}$");
+            documento.ExpressaoDevExpress = @"\d{2}-\d{7}";
 
             listadocumento.Add(documento);
         }

@@ -7,6 +7,10 @@ namespace Consumer.Common.Idiomas.Tests
         [Theory]
         [InlineData("pt-BR", TiposPessoa.Fisica, "CPF", "000.000.000-00", "123.456.789-09")]
         [InlineData("pt-BR", TiposPessoa.Juridica, "CNPJ", "00.000.000/0000-00", "12.345.678/0001-95")]
+        [InlineData("en-US", TiposPessoa.Fisica, "SSN", "000-00-0000", "123-45-6789")]
+        [InlineData("en-US", TiposPessoa.Juridica, "EIN", "00-0000000", "12-3456789")]
+        [InlineData("es-MX", TiposPessoa.Fisica, "RFC", "?LLL-000000-AAA", "ABCD-123456-XY1")]
+        [InlineData("es-MX", TiposPessoa.Juridica, "RFC", "?LLL-000000-AAA", "ABCD-123456-XY1")]
         public void SelecionarDocumento_DaCulturaAceitaNumeroPelaMascara(string cultura, TiposPessoa tipo, string sigla, string mascara, string numero)
         {
             Documento documento = ListaDocumentos.SelecionarDocumento(cultura, tipo);
