@@ -46,7 +46,7 @@ namespace Consumer.Common.Idiomas
             documento.Descricao = "Cadastro de Pessoa Física";
             documento.Tamanho = 14;
             documento.Mascara = "000.000.000-00";
-            documento.Expressao = new Regex(@"^\d{3}.?\d{3}.?\d{3}-?\d{2}$");
+            documento.Expressao = new Regex(@"^\d{3}\.?\d{3}\.?\d{3}-?\d{2}$");
             documento.ExpressaoDevExpress = @"\d{3}\.\d{3}\.\d{3}-\d{2}";
             listadocumento.Add(documento);
 
@@ -224,7 +224,7 @@ namespace Consumer.Common.Idiomas
             cep.Tamanho = 9;
             cep.Mascara = "00000-000";
             cep.Expressao = null;
-            cep.ExpressaoDevExpress = "00000-000";
+            cep.ExpressaoDevExpress = @"\d{5}-\d{3}";
             listacep.Add(cep);
         }
 

@@ -31,6 +31,14 @@ namespace Consumer.Common.Idiomas.Tests
         }
 
         [Fact]
+        public void SelecionarDocumento_CpfRecusaOutroSeparador()
+        {
+            Documento documento = ListaDocumentos.SelecionarDocumento("pt-BR", TiposPessoa.Fisica);
+
+            Assert.DoesNotMatch(documento.Expressao, "123,456,789-09");
+        }
+
+        [Fact]
         public void SelecionarTelefone_PtBROuPadrao()
         {
             Assert.Equal("(99) 9000-0000", ListaDocumentos.SelecionarTelefone("pt-BR").Mascara);
@@ -43,6 +51,7 @@ namespace Consumer.Common.Idiomas.Tests
             Cep cep = ListaDocumentos.SelecionarCep("pt-BR");
             Assert.Equal("00000-000", cep.Mascara);
             Assert.Equal(9, cep.Tamanho);
+            Assert.Matches(cep.ExpressaoDevExpress, "01310-100");
 
             cep = ListaDocumentos.SelecionarCep("en-US");
             Assert.Equal("*", cep.Cultura);
