@@ -111,11 +111,11 @@ namespace Consumer.Common.Idiomas
 
             Documento documento;
 
-            List<Documento> linq_listadocumento = listadocumento
+            List<Documento> documentosCultura = listadocumento
             .Where(r => r.Cultura == cultura)
             .ToList();
 
-            documento = linq_listadocumento
+            documento = documentosCultura
                 .Where(r => r.Tipo == tipo)
                 .FirstOrDefault();
 
@@ -124,7 +124,7 @@ namespace Consumer.Common.Idiomas
                 return documento;
             }
 
-            documento = linq_listadocumento
+            documento = documentosCultura
                 .Where(r => r.Tipo == TiposPessoa.Ambos)
                 .FirstOrDefault();
 
@@ -180,7 +180,7 @@ namespace Consumer.Common.Idiomas
                 CarregarTelefones();
             }
 
-            Telefone telefone;;
+            Telefone telefone;
 
             telefone = listatelefone
                 .Where(r => r.Cultura == cultura)
@@ -236,7 +236,7 @@ namespace Consumer.Common.Idiomas
                 CarregarCeps();
             }
 
-            Cep cep; ;
+            Cep cep;
 
             cep = listacep.Where(r => r.Cultura == cultura)
                 .FirstOrDefault();
