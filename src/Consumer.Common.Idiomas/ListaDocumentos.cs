@@ -21,8 +21,8 @@ namespace Consumer.Common.Idiomas
             listadocumento = new List<Documento>();
             AdicionarDocumento();
             AdicionarDocumentoPtBR();
-            AdicionarEnUS();
-            AdicionarEsMX();
+            AdicionarDocumentoEnUS();
+            AdicionarDocumentoEsMX();
         }
 
         static void AdicionarDocumento()
@@ -62,7 +62,7 @@ namespace Consumer.Common.Idiomas
         }
 
 
-        static void AdicionarEnUS()
+        static void AdicionarDocumentoEnUS()
         {
             Documento documento = new Documento(Localizacao.EN_US);
             documento.Tipo = TiposPessoa.Fisica;
@@ -85,7 +85,7 @@ namespace Consumer.Common.Idiomas
 
             listadocumento.Add(documento);
         }
-        static void AdicionarEsMX()
+        static void AdicionarDocumentoEsMX()
         {
             Documento documento = new Documento(Localizacao.ES_MX);
             documento.Tipo = TiposPessoa.Ambos;
