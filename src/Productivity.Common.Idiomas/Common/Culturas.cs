@@ -9,12 +9,12 @@ namespace Consumer.Common.Idiomas
         public static CultureInfo[] ObterCulturas()
         {
             // tipos de cultura installed e specific
-            var culturesTypeInstalledandsecific = CultureTypes.SpecificCultures | CultureTypes.InstalledWin32Cultures;
+            var tiposCultura = CultureTypes.SpecificCultures | CultureTypes.InstalledWin32Cultures;
 
             // 127 IV - Invariant LCID -> Culture
-            return CultureInfo.GetCultures(culturesTypeInstalledandsecific)
-                .Where<CultureInfo>(C => C.LCID != 127 && !C.IsNeutralCulture).ToList<CultureInfo>()
-                .ToArray<CultureInfo>();
+            return CultureInfo.GetCultures(tiposCultura)
+                .Where(C => C.LCID != CultureInfo.InvariantCulture.LCID && !C.IsNeutralCulture)
+                .ToArray();
         }
 
 
