@@ -58,9 +58,8 @@ namespace Consumer.Common.Idiomas
                 r.Name.Length == 5 
                 && filtroidiomas.Any(s => r.Name.StartsWith(s))
             )
-            .ToArray<CultureInfo>()
-            .Select<CultureInfo, KeyValuePair<string, string>>(r => new KeyValuePair<string, string>(r.Name, r.DisplayName))
-            .ToList<KeyValuePair<string, string>>();
+            .Select(r => new KeyValuePair<string, string>(r.Name, r.DisplayName))
+            .ToList();
 
             if (atual != null && retorno.Where(r => r.Key == atual.Name).Count() == 0)
             {
